@@ -26,7 +26,7 @@ namespace PELDEBEX.Client.Map.IProvider
 			{
 				// The service's event is static, so it would keep this form alive and later call
 				// into disposed controls unless detached here.
-				LanguageService.OnLanguageChanged -= new LanguageChangedDlg(LanguageService_OnLanguageChanged);
+				LanguageService.LanguageChanged -= new LanguageChangedDlg(LanguageService_OnLanguageChanged);
 				if( components != null )
 					components.Dispose();
 			}
@@ -102,7 +102,7 @@ namespace PELDEBEX.Client.Map.IProvider
 		private void InitEvents()
 		{
 			m_cmdOk.Click							+= new EventHandler(m_cmdOk_Click);
-			LanguageService.OnLanguageChanged		+= new LanguageChangedDlg(LanguageService_OnLanguageChanged);
+			LanguageService.LanguageChanged			+= new LanguageChangedDlg(LanguageService_OnLanguageChanged);
 		}
 		#endregion
 
