@@ -160,7 +160,7 @@ namespace PELDEBEX.Client.Map.IProvider
 			}
 			Location location = (Location)obj;
 			// Only Address decides equality. Label and the structured fields are ignored.
-			return string.Compare(Address.Trim(), location.Address.Trim(), System.StringComparison.OrdinalIgnoreCase) == 0;
+			return string.Compare(Address?.Trim(), location.Address?.Trim(), System.StringComparison.OrdinalIgnoreCase) == 0;
 		}
 
 		public static bool operator ==(Location obj1, Location obj2)
@@ -186,8 +186,8 @@ namespace PELDEBEX.Client.Map.IProvider
 		public override int GetHashCode()
 		{
 			// Hashes the trimmed, lower-cased Address, so addresses that differ only in case or
-			// surrounding spaces produce the same hash.
-			return Address.Trim().ToLower().GetHashCode();
+			// surrounding spaces produce the same hash. A null Address hashes to 0.
+			return Address?.Trim().ToLower().GetHashCode() ?? 0;
 		}
 	}
 }

@@ -62,6 +62,10 @@ namespace Tests
 			Assert.False(location == null);
 			Location first = null, second = null;
 			Assert.True(first == second);
+			Location none = new Location((PostAddress)null);
+			Assert.True(none.Equals(new Location(new PostAddress())));
+			Assert.False(none.Equals(location));
+			Assert.Equal(none.GetHashCode(), new Location(new PostAddress()).GetHashCode());
 		}
 	}
 }
