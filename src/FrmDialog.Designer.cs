@@ -19,7 +19,7 @@ namespace PELDEBEX.Client.Map.IProvider
 		{
 			set
 			{
-				((Control)lblMessage).Text = value;
+				lblMessage.Text = value;
 			}
 		}
 
@@ -32,7 +32,7 @@ namespace PELDEBEX.Client.Map.IProvider
 
 		private void InitializeFlowProgressEvents()
 		{
-			((Control)btnCancel).Click += btnCancel_Click;
+			btnCancel.Click += btnCancel_Click;
 			LanguageService.LanguageChanged += LanguageService_LanguageChanged;
 		}
 
@@ -45,7 +45,7 @@ namespace PELDEBEX.Client.Map.IProvider
 		{
 			if (base.InvokeRequired)
 			{
-				((Control)this).BeginInvoke((Delegate)(Action)InitializeFlowProgressLingual);
+				BeginInvoke((Action)InitializeFlowProgressLingual);
 			}
 			else
 			{
@@ -55,7 +55,7 @@ namespace PELDEBEX.Client.Map.IProvider
 
 		private void InitializeFlowProgressLingual()
 		{
-			((Control)btnCancel).Text = LanguageService.GetString("3.100.20.40");
+			btnCancel.Text = LanguageService.GetString("3.100.20.40");
 			Text = LanguageService.GetString("3.100.55.05");
 		}
 
@@ -77,20 +77,20 @@ namespace PELDEBEX.Client.Map.IProvider
 			lblMessage = new DevExpress.XtraEditors.LabelControl();
             btnCancel = new SimpleButton();
             base.SuspendLayout();
-			((Control)lblMessage).Location = new Point(9, 19);
-			((Control)lblMessage).Name = "lblMessage";
-			((Control)lblMessage).Size = new Size(0, 13);
-			((Control)lblMessage).TabIndex = 5;
-			((Control)btnCancel).Location = new Point(148, 67);
-			((Control)btnCancel).Name = "btnCancel";
-			((Control)btnCancel).Size = new Size(75, 23);
-			((Control)btnCancel).TabIndex = 4;
-			((Control)btnCancel).Text = "3.100.20.40";
+			lblMessage.Location = new Point(9, 19);
+			lblMessage.Name = "lblMessage";
+			lblMessage.Size = new Size(0, 13);
+			lblMessage.TabIndex = 5;
+			btnCancel.Location = new Point(148, 67);
+			btnCancel.Name = "btnCancel";
+			btnCancel.Size = new Size(75, 23);
+			btnCancel.TabIndex = 4;
+			btnCancel.Text = "3.100.20.40";
 			base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
 			base.ClientSize = new Size(392, 102);
-			base.Controls.Add((Control)(object)lblMessage);
-			base.Controls.Add((Control)(object)btnCancel);
+			base.Controls.Add(lblMessage);
+			base.Controls.Add(btnCancel);
 			base.Name = "FrmDialog";
             this.Text = "FrmDialog";
             base.ResumeLayout(false);
