@@ -26,34 +26,34 @@ namespace PELDEBEX.Client.Map.IProvider
 		public FrmDialog()
 		{
 			InitializeComponent();
-			InitializeFlowProgressLingual();
-			InitializeFlowProgressEvents();
+			ChangeUILanguage();
+			InitEvents();
 		}
 
-		private void InitializeFlowProgressEvents()
+		private void InitEvents()
 		{
 			btnCancel.Click += btnCancel_Click;
 			LanguageService.LanguageChanged += LanguageService_LanguageChanged;
 		}
 
-		private void btnCancel_Click(object o, EventArgs s)
+		private void btnCancel_Click(object sender, EventArgs e)
 		{
             base.DialogResult = DialogResult.OK;
 		}
 
-		private void LanguageService_LanguageChanged(object o, string s)
+		private void LanguageService_LanguageChanged(object sender, string newLanguage)
 		{
 			if (base.InvokeRequired)
 			{
-				BeginInvoke((Action)InitializeFlowProgressLingual);
+				BeginInvoke((Action)ChangeUILanguage);
 			}
 			else
 			{
-				InitializeFlowProgressLingual();
+				ChangeUILanguage();
 			}
 		}
 
-		private void InitializeFlowProgressLingual()
+		private void ChangeUILanguage()
 		{
 			btnCancel.Text = LanguageService.GetString("3.100.20.40");
 			Text = LanguageService.GetString("3.100.55.05");
